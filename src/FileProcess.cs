@@ -24,9 +24,8 @@ namespace OpenSaveWinForm
 	      if (openFile.ShowDialog() == DialogResult.OK)
             {
                 fileNameF = openFile.FileName;
-                // Takes the text after the last backslash; with no backslash LastIndexOf gives -1,
-                // so the whole string is kept.
-                onlyF = fileNameF.Substring(fileNameF.LastIndexOf("\\") + 1);
+                // Takes the bare file name, whichever separator the path uses.
+                onlyF = Path.GetFileName(fileNameF);
                 fileResult[0] = "1";
             }
 
@@ -56,7 +55,7 @@ namespace OpenSaveWinForm
            if (result != DialogResult.Cancel)
            {
                fileNameF = saveFileDialog1.FileName;
-               onlyF = fileNameF.Substring(fileNameF.LastIndexOf("\\") + 1);
+               onlyF = Path.GetFileName(fileNameF);
                fileResult[0] = "1";
            }
 
