@@ -28,6 +28,7 @@ namespace OpenSaveWinForm
                 onlyF = Path.GetFileName(fileNameF);
                 fileResult[0] = "1";
             }
+          openFile.Dispose();
 
         // Both slots hold empty strings when the dialog is cancelled.
         fileResult[1] = fileNameF;
@@ -58,6 +59,7 @@ namespace OpenSaveWinForm
                onlyF = Path.GetFileName(fileNameF);
                fileResult[0] = "1";
            }
+           saveFileDialog1.Dispose();
 
            // On cancel the name is empty, File.Exists returns false and slot 3 stays null.
            if (File.Exists(fileNameF))
